@@ -5,7 +5,6 @@ using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Windows;
 using System.Windows.Controls;
-using NorriZo.AppCore;
 
 namespace NorriZo.AppPages
 {

@@ -1,0 +1,6 @@
+namespace NorriZo.AppPages
+{
+    class IPSetterTab
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System.Windows;
+
+namespace NorriZo
+{
+    public partial class MainWindow : Window
+    {
+        public MainWindow()
+        {
+            General.mainWindow = this;
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace NorriZo.Service
+{
+    class KillServer
+    {
+    }
+}
