@@ -425,8 +425,8 @@ namespace NorriZo.AppPages
         }
         private bool isBasicSettingPass()
         {
-            // Timeouts and the interval may be fractional or zero, while thread counts must match
-            // the natural-number pattern.
+            // Timeouts, the interval and the blink time may be fractional or zero, while thread
+            // counts must match the natural-number pattern.
             if (!RegexHelper.check(interval.Text, RegexHelper.regNotNegativeFloat))
             {
                 return false;
@@ -452,6 +452,10 @@ namespace NorriZo.AppPages
                 return false;
             }
             if (!RegexHelper.check(operateTimeout.Text, RegexHelper.regNotNegativeFloat))
+            {
+                return false;
+            }
+            if (!RegexHelper.check(blinkTime.Text, RegexHelper.regNotNegativeFloat))
             {
                 return false;
             }
