@@ -14,7 +14,7 @@ namespace NorriZo
         public static void deleteDir(string srcPath)
         {
             // Only the contents are removed; srcPath itself is kept. Any failure, including a
-            // missing folder, stops the loop at that entry, and the entries after it stay.
+            // missing folder, stops the loop at that entry and is thrown on to the caller.
             try
             {
                 DirectoryInfo dir = new DirectoryInfo(srcPath);
@@ -35,6 +35,7 @@ namespace NorriZo
             }
             catch (Exception e)
             {
+                throw;
             }
         }
     }

@@ -19,7 +19,6 @@ namespace NorriZo
             Assert.True(Directory.Exists(dir));
             Assert.Empty(Directory.GetFileSystemEntries(dir));
             Directory.Delete(dir);
-            FileHelper.deleteDir(dir);
         }
 
         [Fact]
