@@ -36,13 +36,11 @@ namespace NorriZo.AppPages
         }
         public void basicSettingRefresh()
         {
-            string s = ConfigHelper.getConfig(Const.CONFIG_MONITOR_INTERVAL);
-            interval.Text = s;
+            interval.Text = ConfigHelper.getConfig(Const.CONFIG_MONITOR_INTERVAL);
 
-            string e = ConfigHelper.getConfig(Const.CONFIG_IP_SECTOR_NUM);
             // The config holds the sector count 1 to 4, while the combo box items are indexed 0 to
             // 3. A stored "3" selects index 2. A non-numeric value makes int.Parse throw here.
-            sectorNum.SelectedIndex = int.Parse(e) - 1;
+            sectorNum.SelectedIndex = int.Parse(ConfigHelper.getConfig(Const.CONFIG_IP_SECTOR_NUM)) - 1;
 
 
             string pw = EncryptHelper.Decode(ConfigHelper.getConfig(Const.CONFIG_PASSWORD));
@@ -51,49 +49,35 @@ namespace NorriZo.AppPages
             // reloads.
             Const.Miner_Password = pw;
 
-            string s1 = ConfigHelper.getConfig(Const.CONFIG_SCAN_THREAD_NUM);
-            scanThreadNum.Text = s1;
+            scanThreadNum.Text = ConfigHelper.getConfig(Const.CONFIG_SCAN_THREAD_NUM);
 
-            string s2 = ConfigHelper.getConfig(Const.CONFIG_SCAN_TIMEOUT);
-            scanTimeout.Text = s2;
+            scanTimeout.Text = ConfigHelper.getConfig(Const.CONFIG_SCAN_TIMEOUT);
 
-            string s3 = ConfigHelper.getConfig(Const.CONFIG_UPGRADE_THREAD_NUM);
-            upgradeThreadNum.Text = s3;
+            upgradeThreadNum.Text = ConfigHelper.getConfig(Const.CONFIG_UPGRADE_THREAD_NUM);
 
-            string s4 = ConfigHelper.getConfig(Const.CONFIG_UPGRADE_TIMEOUT);
-            upgradeTimeout.Text = s4;
+            upgradeTimeout.Text = ConfigHelper.getConfig(Const.CONFIG_UPGRADE_TIMEOUT);
 
-            string s5 = ConfigHelper.getConfig(Const.CONFIG_OPERATE_THREAD_NUM);
-            operateThreadNum.Text = s5;
+            operateThreadNum.Text = ConfigHelper.getConfig(Const.CONFIG_OPERATE_THREAD_NUM);
 
-            string s6 = ConfigHelper.getConfig(Const.CONFIG_OPERATE_TIMEOUT);
-            operateTimeout.Text = s6;
+            operateTimeout.Text = ConfigHelper.getConfig(Const.CONFIG_OPERATE_TIMEOUT);
 
-            string s7 = ConfigHelper.getConfig(Const.CONFIG_BLINK_TIME);
-            blinkTime.Text = s7;
+            blinkTime.Text = ConfigHelper.getConfig(Const.CONFIG_BLINK_TIME);
         }
         public void commonRuleRefresh()
         {
-            string s = ConfigHelper.getConfig(Const.CONFIG_PCB_MAX_TEMP);
-            pcbMaxTemp.Text = s;
+            pcbMaxTemp.Text = ConfigHelper.getConfig(Const.CONFIG_PCB_MAX_TEMP);
 
-            string s2 = ConfigHelper.getConfig(Const.CONFIG_PCB_MIN_TEMP);
-            pcbMinTemp.Text = s2;
+            pcbMinTemp.Text = ConfigHelper.getConfig(Const.CONFIG_PCB_MIN_TEMP);
 
-            string s3 = ConfigHelper.getConfig(Const.CONFIG_PCB_TEMP_DIFF);
-            pcbTempDiff.Text = s3;
+            pcbTempDiff.Text = ConfigHelper.getConfig(Const.CONFIG_PCB_TEMP_DIFF);
 
-            string s4 = ConfigHelper.getConfig(Const.CONFIG_CHIP_MAX_TEMP);
-            chipMaxTemp.Text = s4;
+            chipMaxTemp.Text = ConfigHelper.getConfig(Const.CONFIG_CHIP_MAX_TEMP);
 
-            string s5 = ConfigHelper.getConfig(Const.CONFIG_CHIP_MIN_TEMP);
-            chipMinTemp.Text = s5;
+            chipMinTemp.Text = ConfigHelper.getConfig(Const.CONFIG_CHIP_MIN_TEMP);
 
-            string s6 = ConfigHelper.getConfig(Const.CONFIG_CHIP_TEMP_DIFF);
-            chipTempDiff.Text = s6;
+            chipTempDiff.Text = ConfigHelper.getConfig(Const.CONFIG_CHIP_TEMP_DIFF);
 
-            string s7 = ConfigHelper.getConfig(Const.CONFIG_HW);
-            hw.Text = s7;
+            hw.Text = ConfigHelper.getConfig(Const.CONFIG_HW);
         }
         public void reset()
         {
@@ -107,60 +91,44 @@ namespace NorriZo.AppPages
         public void basicSettingReset()
         {
             
-            string s = Const.DEFAULT_MONITOR_INTERVAL.ToString();
-            interval.Text = s;
+            interval.Text = Const.DEFAULT_MONITOR_INTERVAL.ToString();
 
-            sectorNum.SelectedIndex = int.Parse(Const.DEFAULT_IP_SECTOR_NUM.ToString())-1;
+            sectorNum.SelectedIndex = Const.DEFAULT_IP_SECTOR_NUM - 1;
 
 
             // Reset only fills the box. Const.Miner_Password and the config keep the old value
             // until OK passes the checks and saves.
-            string pw = Const.DEFAULT_PASSWORD;
-            pwd.Password = pw;
+            pwd.Password = Const.DEFAULT_PASSWORD;
 
-            string s1 = Const.DEFAULT_SCAN_THREAD_NUM.ToString();
-            scanThreadNum.Text = s1;
+            scanThreadNum.Text = Const.DEFAULT_SCAN_THREAD_NUM.ToString();
 
-            string s2 = Const.DEFAULT_SCAN_TIMEOUT.ToString();
-            scanTimeout.Text = s2;
+            scanTimeout.Text = Const.DEFAULT_SCAN_TIMEOUT.ToString();
 
-            string s3 = Const.DEFAULT_UPGRADE_THREAD_NUM.ToString();
-            upgradeThreadNum.Text = s3;
+            upgradeThreadNum.Text = Const.DEFAULT_UPGRADE_THREAD_NUM.ToString();
 
-            string s4 = Const.DEFAULT_UPGRADE_TIMEOUT.ToString();
-            upgradeTimeout.Text = s4;
+            upgradeTimeout.Text = Const.DEFAULT_UPGRADE_TIMEOUT.ToString();
 
-            string s5 = Const.DEFAULT_OPERATE_THREAD_NUM.ToString();
-            operateThreadNum.Text = s5;
+            operateThreadNum.Text = Const.DEFAULT_OPERATE_THREAD_NUM.ToString();
 
-            string s6 = Const.DEFAULT_OPERATE_TIMEOUT.ToString();
-            operateTimeout.Text = s6;
+            operateTimeout.Text = Const.DEFAULT_OPERATE_TIMEOUT.ToString();
 
-            string s7 = Const.DEFAULT_BLINK_TIME.ToString();
-            blinkTime.Text = s7;
+            blinkTime.Text = Const.DEFAULT_BLINK_TIME.ToString();
         }
         public void commonRuleReset()
         {
-            string s = Const.DEFAULT_PCB_MAX_TEMP.ToString();
-            pcbMaxTemp.Text = s;
+            pcbMaxTemp.Text = Const.DEFAULT_PCB_MAX_TEMP.ToString();
 
-            string s2 = Const.DEFAULT_PCB_MIN_TEMP.ToString();
-            pcbMinTemp.Text = s2;
+            pcbMinTemp.Text = Const.DEFAULT_PCB_MIN_TEMP.ToString();
 
-            string s3 = Const.DEFAULT_PCB_TEMP_DIFF.ToString();
-            pcbTempDiff.Text = s3;
+            pcbTempDiff.Text = Const.DEFAULT_PCB_TEMP_DIFF.ToString();
 
-            string s4 = Const.DEFAULT_CHIP_MAX_TEMP.ToString();
-            chipMaxTemp.Text = s4;
+            chipMaxTemp.Text = Const.DEFAULT_CHIP_MAX_TEMP.ToString();
 
-            string s5 = Const.DEFAULT_CHIP_MIN_TEMP.ToString();
-            chipMinTemp.Text = s5;
+            chipMinTemp.Text = Const.DEFAULT_CHIP_MIN_TEMP.ToString();
 
-            string s6 = Const.DEFAULT_CHIP_TEMP_DIFF.ToString();
-            chipTempDiff.Text = s6;
+            chipTempDiff.Text = Const.DEFAULT_CHIP_TEMP_DIFF.ToString();
 
-            string s7 = Const.DEFAULT_HW.ToString();
-            hw.Text = s7;
+            hw.Text = Const.DEFAULT_HW.ToString();
         }
 
         /// <summary>
@@ -228,13 +196,11 @@ namespace NorriZo.AppPages
         {
             try
             {
-                string d = interval.Text;
-                ConfigHelper.setConfig(Const.CONFIG_MONITOR_INTERVAL, d);
+                ConfigHelper.setConfig(Const.CONFIG_MONITOR_INTERVAL, interval.Text);
 
                 // This is the inverse of the load mapping, so index 2 is saved as "3". With no
                 // selection, SelectedIndex is -1 and "0" is saved.
-                int r = sectorNum.SelectedIndex + 1;
-                ConfigHelper.setConfig(Const.CONFIG_IP_SECTOR_NUM, r.ToString());
+                ConfigHelper.setConfig(Const.CONFIG_IP_SECTOR_NUM, (sectorNum.SelectedIndex + 1).ToString());
 
                 // The in-memory password changes before the config write. If the write throws, the
                 // running app still uses the new password.
